@@ -1,0 +1,9 @@
+namespace MoneyGoesAway.Common
+{
+	public enum ETransactionType: int
+	{
+		None		= 0,
+		Expense		= 1,
+		Revenue		= 2
+	}
+}

@@ -1,0 +1,53 @@
+using System.Threading;
+
+namespace SyvoTro.Misc
+{
+    /// <summary>
+    /// Provides methods to disable/enable auto suspend.
+    /// </summary>
+    public static class PowerManager
+    {
+        private static int _suspendedRequestNumber = 0;
+
+        /// <summary>
+        /// Gets the number of requests pending.
+        /// </summary>
+        public static int SuspendedRequestNumber
+        {
+            get
+            {
+                return _suspendedRequestNumber;
+            }
+        }
+
+        /// <summary>
+        /// Disables the auto suspend.
+        /// </summary>
+        public static void DisableSuspend()
+        {
+            if (_suspendedRequestNumber++ == 0)
+            {
+                Thread suspendMng = new Thread(new ThreadStart(PokeDeviceToKeepAwake));
+                suspendMng.IsBackground = true;
+                suspendMng.Start();
+            }
+        }
+
+        /// <summary>
+        /// Enables the auto suspend.
+        /// </summary>
+        public static void EnableSuspend()
+        {
+            _suspendedRequestNumber = 0;
+        }
+
+        private static void PokeDeviceToKeepAwake()
+        {
+            while (_suspendedRequestNumber > 0)
+            {
+                NativeMethods.SystemIdleTimerReset();
+                Thread.Sleep(10000);
+            }
+        }
+    }
+}
