@@ -60,7 +60,7 @@ namespace MoneyGoesAway.Common
 		{
 			get
 			{
-				return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\";
+				return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + System.IO.Path.DirectorySeparatorChar;
 			}
 		}
 		public static string SettingsFilePath

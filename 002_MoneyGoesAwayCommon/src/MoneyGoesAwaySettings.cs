@@ -6,7 +6,7 @@ namespace MoneyGoesAway.Common
 	using SyvoTro.Misc;
 
 	[Serializable()]
-	public class CMoneyGoesAwaySettings: CAppSettingsBase
+	public class CMoneyGoesAwaySettings: AppSettingsBase
 	{
 		#region Members
 		private string _strLanguage;
@@ -106,8 +106,9 @@ namespace MoneyGoesAway.Common
 		#endregion
 
 		#region SettingsBase methods
-		public override void UpgradeSettings()
+		public override bool UpgradeSettings()
 		{
+			return false;
 		}
 		public override void SetDefaultSettings()
 		{

@@ -13,7 +13,7 @@ namespace MoneyGoesAway.DAL_BLL
         [XmlAttribute(AttributeName = "ID")]
         private long _lngID = 0;
         [XmlAttribute(AttributeName = "TransactionType")]
-        private TransactionType _enuTransactionType = TransactionType.None;
+        private ETransactionType _enuTransactionType = ETransactionType.None;
         [XmlAttribute(AttributeName = "ClassificationType")]
         private ClassificationType _enuClassificationType = ClassificationType.None;
         [XmlAttribute(AttributeName = "Description")]
@@ -34,7 +34,7 @@ namespace MoneyGoesAway.DAL_BLL
             }
         }
 
-        public TransactionType TransactionType
+        public ETransactionType TransactionType
         {
             get
             {
@@ -80,7 +80,7 @@ namespace MoneyGoesAway.DAL_BLL
             this.ID = lngID;
         }
 
-        public ClassificationItem(long lngID, TransactionType enuTransactionType,
+        public ClassificationItem(long lngID, ETransactionType enuTransactionType,
             ClassificationType enuClassificationType, string strDescription)
         {
             this.ID = lngID;

@@ -13,7 +13,7 @@ namespace MoneyGoesAway.DAL_BLL
         [XmlAttribute(AttributeName = "ID")]
         private long _lngID = 0;
         [XmlAttribute(AttributeName = "TransactionType")]
-        private TransactionType _enuTransactionType = TransactionType.None;
+        private ETransactionType _enuTransactionType = ETransactionType.None;
         [XmlAttribute(AttributeName = "Amount")]
         private double _dblAmount = 0.0;
         [XmlAttribute(AttributeName = "Date")]
@@ -44,7 +44,7 @@ namespace MoneyGoesAway.DAL_BLL
             }
         }
 
-        public TransactionType TransactionType
+        public ETransactionType TransactionType
         {
             get
             {
@@ -162,7 +162,7 @@ namespace MoneyGoesAway.DAL_BLL
             this.ID = lngID;
         }
 
-        public TransactionItem(long lngID, TransactionType enuTransactionType, double dblAmount, DateTime dtDate,
+        public TransactionItem(long lngID, ETransactionType enuTransactionType, double dblAmount, DateTime dtDate,
             long lngCategory, long lngMovement, string strCurrency, string strNote)
 		{
             this.ID = lngID;

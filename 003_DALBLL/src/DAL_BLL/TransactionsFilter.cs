@@ -11,7 +11,7 @@ namespace MoneyGoesAway.DAL_BLL
         #region Private Attributes
         private long _lngID = 0;
         private string _strName = String.Empty;
-        private TransactionType _enuTransactionType = TransactionType.None;
+        private ETransactionType _enuTransactionType = ETransactionType.None;
         private EDateFilterType _enuDateFilterType = EDateFilterType.Absolute;
         private EDateRelativeInterval _enuDateRelativeInterval = EDateRelativeInterval.LessThanOrEqualTo;
         private DateTime _dtDateAbsoluteStart = DateTime.Now.Date;
@@ -46,7 +46,7 @@ namespace MoneyGoesAway.DAL_BLL
             }
         }
 
-        public TransactionType TransactionType
+        public ETransactionType TransactionType
         {
             get
             {

@@ -1,0 +1,9 @@
+namespace MoneyGoesAway.DAL_BLL
+{
+	public enum EDateFilterType
+	{
+		None,
+		Absolute,
+		Relative
+	}
+}
