@@ -60,7 +60,7 @@ namespace MoneyGoesAway.Common
 		{
 			get
 			{
-				return System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + System.IO.Path.DirectorySeparatorChar;
+				return System.IO.Path.GetDirectoryName(new System.Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + System.IO.Path.DirectorySeparatorChar;
 			}
 		}
 		public static string SettingsFilePath

@@ -23,7 +23,7 @@ namespace MoneyGoesAway
 		private int _intPosition;
 		const int DRAW_OFFSET = 4;
 
-		List<CTransactionItem> m_Items;
+		List<TransactionItem> m_Items;
 
 		public CTransactionsList(bool booHiRes)
 		{					
@@ -34,7 +34,7 @@ namespace MoneyGoesAway
 			scrollBar.Width = 20 * _intResMulti;
 			this.Controls.Add(scrollBar);
 
-			m_Items = new List<CTransactionItem>();
+			m_Items = new List<TransactionItem>();
 			this.Size = new Size(224 * _intResMulti, 200 * _intResMulti);
 			RecalcItemHeight();
 		}
@@ -57,7 +57,7 @@ namespace MoneyGoesAway
 					e.DrawBackground(Color.Gainsboro);
 				else
 					e.DrawBackground(this.BackColor);
-				if (m_Items[e.Index].TransactionType == ETransactionType.Outcome)
+				if (m_Items[e.Index].TransactionType == ETransactionType.Expense)
 					brush = new SolidBrush(Color.FromArgb(192, 0, 0)); 
 				else
 					brush = new SolidBrush(Color.Green); 
@@ -153,7 +153,7 @@ namespace MoneyGoesAway
 			
 			Graphics graph = Graphics.FromImage(BackBuffer);
 			graph.Clear(this.BackColor);
-			for (int i = scrollBar.Value; i < this.Items.Count && (i - scrollBar.Value) * ItemHeight < Height; i++)
+			for (int i = Math.Max(scrollBar.Value, 0); i < this.Items.Count && (i - scrollBar.Value) * ItemHeight < Height; i++)
 				this.PaintItem(graph, i);
 			e.Graphics.DrawImage(BackBuffer, _intResMulti, _intResMulti);
 			e.Graphics.Dispose();
@@ -181,7 +181,7 @@ namespace MoneyGoesAway
 			this.BackBuffer = new Bitmap(this.Width - _intResMulti - (scrollBar.Visible ? scrollBar.Width : _intResMulti), this.Height - (2 * _intResMulti));
 		}
 
-		public List<CTransactionItem> Items
+		public List<TransactionItem> Items
 		{
 			get { return m_Items; }
 			set
@@ -267,7 +267,7 @@ namespace MoneyGoesAway
 			Brush brush;
 			if (state == DrawItemState.Selected)
 			{
-				if (enuTransactionType == ETransactionType.Outcome)
+				if (enuTransactionType == ETransactionType.Expense)
 					brush = new SolidBrush(Color.DarkRed); 
 				else
 					brush = new SolidBrush(Color.DarkGreen);

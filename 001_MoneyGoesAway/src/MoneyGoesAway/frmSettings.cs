@@ -45,8 +45,8 @@ namespace MoneyGoesAway
 			cboxTransactionType.Items.Add(GlobalVars.Multilanguage.GetText("lblRevenue"));
 			cboxTransactionType.Items.Add(GlobalVars.Multilanguage.GetText("frmSettings_lblNone"));
 
-			pboxOk.Image = new Bitmap(GlobalVars.AppPath + @"imgs\ok_bgup.png");
-			pboxCancel.Image = new Bitmap(GlobalVars.AppPath + @"imgs\cancel_bgup.png");
+			pboxOk.Image = new Bitmap(GlobalVars.AppPath + @"imgs/ok_bgup.png");
+			pboxCancel.Image = new Bitmap(GlobalVars.AppPath + @"imgs/cancel_bgup.png");
 
 			AssignSettings();
 			
@@ -94,10 +94,10 @@ namespace MoneyGoesAway
 				case ETransactionType.None:
 					cboxTransactionType.SelectedIndex = 2;
 					break;
-				case ETransactionType.Outcome:
+				case ETransactionType.Expense:
 					cboxTransactionType.SelectedIndex = 0;
 					break;
-				case ETransactionType.Income:
+				case ETransactionType.Revenue:
 					cboxTransactionType.SelectedIndex = 1;
 					break;
 			}
@@ -125,10 +125,10 @@ namespace MoneyGoesAway
 			switch(cboxTransactionType.SelectedIndex)
 			{
 				case 0:	// Expense
-					GlobalVars.Settings.DefaulTransactionType = ETransactionType.Outcome;
+					GlobalVars.Settings.DefaulTransactionType = ETransactionType.Expense;
 					break;
 				case 1:	// Revenue
-					GlobalVars.Settings.DefaulTransactionType = ETransactionType.Income;
+					GlobalVars.Settings.DefaulTransactionType = ETransactionType.Revenue;
 					break;
 				case 2:	// None
 					GlobalVars.Settings.DefaulTransactionType = ETransactionType.None;

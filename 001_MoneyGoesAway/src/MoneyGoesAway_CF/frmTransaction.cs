@@ -12,10 +12,10 @@ namespace MoneyGoesAway
 	public class frmTransaction : Form, IControlBackground
 	{
 		private CTouchKeyboard UCKeyboard;
-		CTransactionItem _objTransaction;
+		TransactionItem _objTransaction;
 		string _strEnabledControls;
-		List<CClassificationItem> _colCategories;
-		List<CClassificationItem> _colPayments;
+		List<ClassificationItem> _colCategories;
+		List<ClassificationItem> _colPayments;
 
 		private System.ComponentModel.IContainer components;
 		private TransparentLabel lblAmount;
@@ -54,10 +54,10 @@ namespace MoneyGoesAway
 			this.HiRes();
 			AssignLabels();
 
-			pboxOk.Image = new Bitmap(GlobalVars.AppPath + @"imgs\ok_bgup.png");
-			pboxCancel.Image = new Bitmap(GlobalVars.AppPath + @"imgs\cancel_bgup.png");
-			pboxKeyboard.Image = new Bitmap(GlobalVars.AppPath + @"imgs\keyboard_bg.png");
-			pboxDatabase.Image = new Bitmap(GlobalVars.AppPath + @"imgs\databaselittle_bg.png");
+			pboxOk.Image = new Bitmap(GlobalVars.AppPath + @"imgs/ok_bgup.png");
+			pboxCancel.Image = new Bitmap(GlobalVars.AppPath + @"imgs/cancel_bgup.png");
+			pboxKeyboard.Image = new Bitmap(GlobalVars.AppPath + @"imgs/keyboard_bg.png");
+			pboxDatabase.Image = new Bitmap(GlobalVars.AppPath + @"imgs/databaselittle_bg.png");
 
 			cboxType.Items.Add(GlobalVars.Multilanguage.GetText("lblExpense"));
 			cboxType.Items.Add(GlobalVars.Multilanguage.GetText("lblRevenue"));
@@ -97,7 +97,7 @@ namespace MoneyGoesAway
 		public DialogResult ShowWin()
 		{
 			//Imposto un oggetto vuoto per fare comprendere al form che occorre effettuare un inserimento
-			CTransactionItem objTransaction = new CTransactionItem();
+			TransactionItem objTransaction = new TransactionItem();
 			return ShowWin(objTransaction);
 		}
 
@@ -108,7 +108,7 @@ namespace MoneyGoesAway
 		///	OK, se l'utente ha cliccato il pulsante SALVA;
 		///	Cancel se l'utente ha cliccato il pulsante ANNULLA
 		///	</returns>
-		public DialogResult ShowWin(CTransactionItem objTransaction)
+		public DialogResult ShowWin(TransactionItem objTransaction)
 		{
 			//Setto l'oggetto
 			_objTransaction = objTransaction;
@@ -138,9 +138,9 @@ namespace MoneyGoesAway
 			CDP_Classification objDP = new CDP_Classification(GlobalVars.ClassificationsFilePath);
 			//Converto l'indice della combo nell'ETransactionType
 			ETransactionType eTransType = (ETransactionType)(intTransactionType + 1);
-			_colCategories = objDP.GetAllByType(eTransType, EClassificationType.Category);
+			_colCategories = objDP.GetAllByType(eTransType, ClassificationType.Category);
 			_colCategories.Sort();
-			_colPayments = objDP.GetAllByType(eTransType, EClassificationType.Payment);
+			_colPayments = objDP.GetAllByType(eTransType, ClassificationType.Payment);
 			_colPayments.Sort();
 
 
@@ -184,7 +184,7 @@ namespace MoneyGoesAway
 
 			//Campo tipo
 			eTransType = (ETransactionType)(cboxType.SelectedIndex + 1);
-			if (eTransType == ETransactionType.NotSet)
+			if (eTransType == ETransactionType.None)
 			{
 				strMsgError.Append(GlobalVars.Multilanguage.GetText("frmTransaction_Message01") + "\n");
 			}
@@ -236,9 +236,9 @@ namespace MoneyGoesAway
 				//Registro il nuovo record sul database
 				CDP_Transaction dbProvider = new CDP_Transaction(GlobalVars.TransactionsFilePath);
 				if (_objTransaction.ID == 0)//è un insert
-					dbProvider.Insert(new CTransactionItem(0, eTransType, dblAmount, dtTransactionDate, lngIDCategory, lngIDPaymemt, GlobalVars.Settings.Currency, txtNote.Text));
+					dbProvider.Insert(new TransactionItem(0, eTransType, dblAmount, dtTransactionDate, lngIDCategory, lngIDPaymemt, GlobalVars.Settings.Currency, txtNote.Text));
 				else//è un update
-					dbProvider.Replace(new CTransactionItem(_objTransaction.ID, eTransType, dblAmount, dtTransactionDate, lngIDCategory, lngIDPaymemt, GlobalVars.Settings.Currency, txtNote.Text), _objTransaction.ID);
+					dbProvider.Replace(new TransactionItem(_objTransaction.ID, eTransType, dblAmount, dtTransactionDate, lngIDCategory, lngIDPaymemt, GlobalVars.Settings.Currency, txtNote.Text), _objTransaction.ID);
 
 				//Chiudo la form settando l'esito a OK
 				DialogResult = DialogResult.OK;
@@ -254,6 +254,7 @@ namespace MoneyGoesAway
 
 		private void pboxKeyboard_Click(object sender, EventArgs e)
 		{
+			pboxKeyboard.Capture = false; //Mono keeps the mouse on the clicked picture box while the keyboard waits
 			UCKeyboard.Amount = txtAmount.Text;
 			setControlsStatus(false);
 
@@ -330,7 +331,7 @@ namespace MoneyGoesAway
 			{
 				switch (GlobalVars.Settings.DefaulTransactionType)
 				{
-					case ETransactionType.NotSet:
+					case ETransactionType.None:
 						cboxType.SelectedIndex = -1;
 						break;
 					case ETransactionType.Expense:
@@ -352,7 +353,7 @@ namespace MoneyGoesAway
 			{
 				switch (_objTransaction.TransactionType)
 				{
-					case ETransactionType.NotSet:
+					case ETransactionType.None:
 						cboxType.SelectedIndex = -1;
 						break;
 					case ETransactionType.Expense:
@@ -371,8 +372,8 @@ namespace MoneyGoesAway
 				else
 					txtDateTransaction.Value = _objTransaction.Date;
 
-				cboxCategory.SelectedIndex = _colCategories.IndexOf(new CClassificationItem(_objTransaction.IDCategory));
-				cboxPayment.SelectedIndex = _colPayments.IndexOf(new CClassificationItem(_objTransaction.IDPayment));
+				cboxCategory.SelectedIndex = _colCategories.IndexOf(new ClassificationItem(_objTransaction.IDCategory));
+				cboxPayment.SelectedIndex = _colPayments.IndexOf(new ClassificationItem(_objTransaction.IDPayment));
 
 				txtAmount.Text = _objTransaction.Amount.ToString();
 				txtNote.Text = _objTransaction.Note.ToString();

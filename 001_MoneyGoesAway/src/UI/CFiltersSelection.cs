@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using MoneyGoesAway.Common;
 using MoneyGoesAway.DAL_BLL;
-using SyvoTro.UI.Controls;
 
 #endregion USINGS
 
@@ -78,8 +77,8 @@ namespace MoneyGoesAway
         private int _intTabSize;
         private int _intMovement;
         private bool _booInizialized;
-        private CTransactionsFilter _objFilter;
-        private CTransactionsFilter _objSaveFilter;
+        private TransactionsFilter _objFilter;
+        private TransactionsFilter _objSaveFilter;
         private DialogResult _enuResult;
 
         #endregion FIELDS
@@ -727,7 +726,7 @@ namespace MoneyGoesAway
         #endregion DESIGNER
         #region PROPERTIES
 
-        public CTransactionsFilter Filter
+        public TransactionsFilter Filter
         {
             get { return _objFilter; }
             set
@@ -736,7 +735,7 @@ namespace MoneyGoesAway
                 #region Transations
                 switch (_objFilter.TransactionType)
                 {
-                    case ETransactionType.All: radioTransactionBoth.Checked = true; break;
+                    case ETransactionType.None: radioTransactionBoth.Checked = true; break;
                     case ETransactionType.Expense: radioTransactionExpense.Checked = true; break;
                     case ETransactionType.Revenue: radioTransactionRevenue.Checked = true; break;
                 }
@@ -794,16 +793,16 @@ namespace MoneyGoesAway
             _intTabSize = tabControl1.Height - tabPg10.Height;
             panel1.Location = new Point(_intResMulti * 2, _intResMulti + lblTitle.Height);
             tabControl1.Location = new Point(-_intResMulti, 0);
-            pboxNext.Image = new Bitmap(GlobalVars.AppPath + "imgs\\next.png");
-            pboxPrev.Image = new Bitmap(GlobalVars.AppPath + "imgs\\prev.png");
-            pboxOk.Image = new Bitmap(GlobalVars.AppPath + "imgs\\ok.png");
-            pboxCancel.Image = new Bitmap(GlobalVars.AppPath + "imgs\\cancel.png");
-            _objFilter = new CTransactionsFilter();
-            _objSaveFilter = new CTransactionsFilter();
+            pboxNext.Image = new Bitmap(GlobalVars.AppPath + "imgs/next.png");
+            pboxPrev.Image = new Bitmap(GlobalVars.AppPath + "imgs/prev.png");
+            pboxOk.Image = new Bitmap(GlobalVars.AppPath + "imgs/ok.png");
+            pboxCancel.Image = new Bitmap(GlobalVars.AppPath + "imgs/cancel.png");
+            _objFilter = new TransactionsFilter();
+            _objSaveFilter = new TransactionsFilter();
 
             #region Classifications Load
             CDP_Classification objData = new CDP_Classification(GlobalVars.ClassificationsFilePath);
-            List<CClassificationItem> lstClassifications = objData.GetAll();
+            List<ClassificationItem> lstClassifications = objData.GetAll();
             lstClassifications.Sort();
             ListView lvwTemp;
             for (int icnt = 0; icnt < lstClassifications.Count; icnt++)
@@ -811,22 +810,22 @@ namespace MoneyGoesAway
                 lvwTemp = null;
                 if (lstClassifications[icnt].TransactionType == ETransactionType.Expense)
                 {
-                    if (lstClassifications[icnt].ClassificationType == EClassificationType.Category)
+                    if (lstClassifications[icnt].ClassificationType == ClassificationType.Category)
                     {
                         lvwTemp = lvwCategoryOut;
                     }
-                    else if (lstClassifications[icnt].ClassificationType == EClassificationType.Payment)
+                    else if (lstClassifications[icnt].ClassificationType == ClassificationType.Payment)
                     {
                         lvwTemp = lvwPaymentOut;
                     }
                 }
                 else if (lstClassifications[icnt].TransactionType == ETransactionType.Revenue)
                 {
-                    if (lstClassifications[icnt].ClassificationType == EClassificationType.Category)
+                    if (lstClassifications[icnt].ClassificationType == ClassificationType.Category)
                     {
                         lvwTemp = lvwCategoryIn;
                     }
-                    else if (lstClassifications[icnt].ClassificationType == EClassificationType.Payment)
+                    else if (lstClassifications[icnt].ClassificationType == ClassificationType.Payment)
                     {
                         lvwTemp = lvwPaymentIn;
                     }
@@ -875,7 +874,7 @@ namespace MoneyGoesAway
             radioTransactionExpense.Text = GlobalVars.Multilanguage.GetText("lblExpense");
             radioTransactionRevenue.Text = GlobalVars.Multilanguage.GetText("lblRevenue");
 
-            cmdCategoryInAll.Text = GlobalVars.Multilanguage.GetText("CFilterSelection_cmdAll");
+            cmdCategoryInAll.Text = GlobalVars.Multilanguage.GetText("CFiltersSelection_cmdAll");
             cmdCategoryInInvert.Text = GlobalVars.Multilanguage.GetText("CFiltersSelection_cmdInvert");
             cmdCategoryOutAll.Text = GlobalVars.Multilanguage.GetText("CFiltersSelection_cmdAll");
             cmdCategoryOutInvert.Text = GlobalVars.Multilanguage.GetText("CFiltersSelection_cmdInvert");
@@ -1010,7 +1009,7 @@ namespace MoneyGoesAway
                     }
                     break;
                 case ETabsContent.CategoriesOut:
-                    if (_objFilter.TransactionType == ETransactionType.Expense || _objFilter.TransactionType == ETransactionType.All)
+                    if (_objFilter.TransactionType == ETransactionType.Expense || _objFilter.TransactionType == ETransactionType.None)
                     {
                         lblTitle.Text = GlobalVars.Multilanguage.GetText("CFilterSelection_TabCategoriesOut");
                     }
@@ -1020,7 +1019,7 @@ namespace MoneyGoesAway
                     }
                     break;
                 case ETabsContent.CategoriesIn:
-                    if (_objFilter.TransactionType == ETransactionType.Revenue || _objFilter.TransactionType == ETransactionType.All)
+                    if (_objFilter.TransactionType == ETransactionType.Revenue || _objFilter.TransactionType == ETransactionType.None)
                     {
                         lblTitle.Text = GlobalVars.Multilanguage.GetText("CFilterSelection_TabCategoriesIn");
                     }
@@ -1031,7 +1030,7 @@ namespace MoneyGoesAway
                     break;
 
                 case ETabsContent.PaymentsOut: 
-                    if (_objFilter.TransactionType == ETransactionType.Expense || _objFilter.TransactionType == ETransactionType.All)
+                    if (_objFilter.TransactionType == ETransactionType.Expense || _objFilter.TransactionType == ETransactionType.None)
                     {
                         lblTitle.Text = GlobalVars.Multilanguage.GetText("CFilterSelection_TabPaymentsOut");
                     }
@@ -1041,7 +1040,7 @@ namespace MoneyGoesAway
                     }
                     break;
                 case ETabsContent.PaymentsIn: 
-                    if (_objFilter.TransactionType == ETransactionType.Revenue || _objFilter.TransactionType == ETransactionType.All)
+                    if (_objFilter.TransactionType == ETransactionType.Revenue || _objFilter.TransactionType == ETransactionType.None)
                     {
                         lblTitle.Text = GlobalVars.Multilanguage.GetText("CFilterSelection_TabPaymentsIn");
                     }
@@ -1072,7 +1071,7 @@ namespace MoneyGoesAway
 
         private void radioTransactionBoth_CheckedChanged(object sender, EventArgs e)
         {
-            if (radioTransactionBoth.Checked) _objFilter.TransactionType = ETransactionType.All;
+            if (radioTransactionBoth.Checked) _objFilter.TransactionType = ETransactionType.None;
         }
 
         private void radioDateRelative_CheckedChanged(object sender, EventArgs e)

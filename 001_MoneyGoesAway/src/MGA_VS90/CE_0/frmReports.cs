@@ -38,11 +38,11 @@ namespace MoneyGoesAway
             ResolutionHelper.HiRes(this);
             AssignLabels();
             // images
-            pboxClose.Image    = new Bitmap(GlobalVars.AppPath + "imgs\\ok_bgdw.png");
-            pboxFilters.Image  = new Bitmap(GlobalVars.AppPath + "imgs\\filters_bg.png");
-            pBoxEdit.Image     = new Bitmap(GlobalVars.AppPath + "imgs\\edit_bg.png");
-            pboxDelete.Image   = new Bitmap(GlobalVars.AppPath + "imgs\\trash_bg.png");
-            pboxExport.Image   = new Bitmap(GlobalVars.AppPath + "imgs\\export_bg.png");
+            pboxClose.Image    = new Bitmap(GlobalVars.AppPath + "imgs/ok_bgdw.png");
+            pboxFilters.Image  = new Bitmap(GlobalVars.AppPath + "imgs/filters_bg.png");
+            pBoxEdit.Image     = new Bitmap(GlobalVars.AppPath + "imgs/edit_bg.png");
+            pboxDelete.Image   = new Bitmap(GlobalVars.AppPath + "imgs/trash_bg.png");
+            pboxExport.Image   = new Bitmap(GlobalVars.AppPath + "imgs/export_bg.png");
             
             //
             // User control: TransactionsList
@@ -74,8 +74,8 @@ namespace MoneyGoesAway
         {
             if (lboxTransactions.SelectedIndex > -1)
             {
-                txtTransactionNote.Text = (lboxTransactions.Items[lboxTransactions.SelectedIndex] as CTransactionItem).Note;
-                txtTransactionPayment.Text = (lboxTransactions.Items[lboxTransactions.SelectedIndex] as CTransactionItem).Payment;
+                txtTransactionNote.Text = (lboxTransactions.Items[lboxTransactions.SelectedIndex] as TransactionItem).Note;
+                txtTransactionPayment.Text = (lboxTransactions.Items[lboxTransactions.SelectedIndex] as TransactionItem).Payment;
             }
         }
         private void frmReports_Paint(object sender, PaintEventArgs e)
@@ -86,7 +86,7 @@ namespace MoneyGoesAway
         {           
             DialogResult = DialogResult.OK;
         }
-        private void populateTransactionsList(CTransactionsFilter objFilter)
+        private void populateTransactionsList(TransactionsFilter objFilter)
         {
             // show the wait cursor
             Cursor.Current = Cursors.WaitCursor;
@@ -105,6 +105,7 @@ namespace MoneyGoesAway
         }
         private void pboxFilters_Click(object sender, System.EventArgs e)
         {
+            pboxFilters.Capture = false; // Mono keeps the mouse on the clicked picture box while the filters wait
             setControlsStatus(false);
             // pass the current filter to the User Control
             UCFiltersSelection.Filter = FiltersManager.CurrentFilter;
@@ -222,7 +223,7 @@ namespace MoneyGoesAway
             double number_Revenues = 0;
             double number_Expenses = 0; 
 
-            foreach (CTransactionItem item in lboxTransactions.Items)
+            foreach (TransactionItem item in lboxTransactions.Items)
             {
                 if (item.TransactionType == ETransactionType.Expense)
                 {

@@ -21,17 +21,17 @@ namespace MoneyGoesAway
             GlobalVars.Multilanguage.Language = GlobalVars.Settings.Language;
             AssignLabels();
 
-            pboxTransaction.Image = new Bitmap(GlobalVars.AppPath + "imgs\\euro_bg.png");
-            pboxReport.Image = new Bitmap(GlobalVars.AppPath + "imgs\\report_bg.png");
-            pboxDatabase.Image = new Bitmap(GlobalVars.AppPath + "imgs\\database_bg.png");
-            pboxSettings.Image = new Bitmap(GlobalVars.AppPath + "imgs\\settings_bg.png");
-            pboxAbout.Image = new Bitmap(GlobalVars.AppPath + "imgs\\about_bg.png");
-            pboxExit.Image = new Bitmap(GlobalVars.AppPath + "imgs\\exit_bg.png");
+            pboxTransaction.Image = new Bitmap(GlobalVars.AppPath + "imgs/euro_bg.png");
+            pboxReport.Image = new Bitmap(GlobalVars.AppPath + "imgs/report_bg.png");
+            pboxDatabase.Image = new Bitmap(GlobalVars.AppPath + "imgs/database_bg.png");
+            pboxSettings.Image = new Bitmap(GlobalVars.AppPath + "imgs/settings_bg.png");
+            pboxAbout.Image = new Bitmap(GlobalVars.AppPath + "imgs/about_bg.png");
+            pboxExit.Image = new Bitmap(GlobalVars.AppPath + "imgs/exit_bg.png");
 
             _arrPushed = new bool[1];
             _arrPushed[0] = false;
             _arrImages = new string[1];
-            _arrImages[0] =  GlobalVars.AppPath + "imgs\\exit";
+            _arrImages[0] =  GlobalVars.AppPath + "imgs/exit";
 
             timCheckUpdate.Enabled = GlobalVars.Settings.CheckNewVersion;
             Cursor.Current = Cursors.Default;
