@@ -42,6 +42,17 @@ namespace MoneyGoesAway.Tests
         }
 
         [Fact]
+        public void TextsInItalianSpanishAndEnglishForOtherCultures()
+        {
+            GlobalVars.Multilanguage.Language = "it-IT";
+            Assert.Equal("Nuovo movimento", GlobalVars.Multilanguage.GetText("frmMenu_lblTransaction"));
+            GlobalVars.Multilanguage.Language = "es-ES";
+            Assert.Equal("Nuevo movimiento", GlobalVars.Multilanguage.GetText("frmMenu_lblTransaction"));
+            GlobalVars.Multilanguage.Language = "fr-FR";
+            Assert.Equal("New transaction", GlobalVars.Multilanguage.GetText("frmMenu_lblTransaction"));
+        }
+
+        [Fact]
         public void TransactionSavedAndEmptyAmountRefused()
         {
             AddClassifications();
