@@ -72,12 +72,40 @@ namespace SyvoTro.Network
 
         public string SendPostFile(string strFileName)
         {
-            return string.Empty;
+            using (FileStream objFile = new FileStream(strFileName, FileMode.Open, FileAccess.Read))
+            {
+                return this.SendPostStream(this._strUrl, objFile, Path.GetFileName(strFileName));
+            }
         }
 
+        /// <summary>
+        /// Posts the stream's content as a file of a multipart form and returns the server's answer.
+        /// </summary>
         public string SendPostStream(string strUrl, Stream objStream, string strFileName)
         {
-            return string.Empty;
+            MemoryStream memStream = new MemoryStream();
+            byte[] arrHeader = Encoding.UTF8.GetBytes(@"------------ThIs_Is_tHe_bouNdaRY_$" + "\r\n"
+                + @"Content-Disposition: form-data; name=""file""; filename=""" + strFileName + @"""" + "\r\n"
+                + "Content-Type: application/octet-stream\r\n\r\n");
+            memStream.Write(arrHeader, 0, arrHeader.Length);
+            objStream.CopyTo(memStream);
+            byte[] arrEnd = Encoding.ASCII.GetBytes("\r\n" + @"------------ThIs_Is_tHe_bouNdaRY_$--" + "\r\n");
+            memStream.Write(arrEnd, 0, arrEnd.Length);
+
+            HttpWebRequest objWRequest = (HttpWebRequest)WebRequest.Create(strUrl);
+            objWRequest.Method = "POST";
+            objWRequest.ContentType = "multipart/form-data; boundary=----------ThIs_Is_tHe_bouNdaRY_$";
+            objWRequest.ContentLength = memStream.Length;
+            objWRequest.Timeout = 10000;
+            using (Stream newStream = objWRequest.GetRequestStream())
+            {
+                memStream.WriteTo(newStream);
+            }
+            using (HttpWebResponse objWResponse = (HttpWebResponse)objWRequest.GetResponse())
+            using (StreamReader objSReader = new StreamReader(objWResponse.GetResponseStream()))
+            {
+                return objSReader.ReadToEnd();
+            }
         }
 
         public string strSendWebcam(string strUniqueCode, string strFileName)
@@ -99,7 +127,7 @@ namespace SyvoTro.Network
                 file.Close();
 
                 requestWriter.Write(System.Text.Encoding.ASCII.GetBytes(@"------------ThIs_Is_tHe_bouNdaRY_$" + "\r\n"));
-                requestWriter.Write(System.Text.Encoding.ASCII.GetBytes(@"Content-Disposition: form-data; name=""webcamfile""; filename=""webcam.xml""" + "\r\r\n\r\n"));
+                requestWriter.Write(System.Text.Encoding.ASCII.GetBytes(@"Content-Disposition: form-data; name=""webcamfile""; filename=""webcam.xml""" + "\r\n\r\n"));
                 requestWriter.Write(xmlFile);
                 requestWriter.Write(System.Text.Encoding.ASCII.GetBytes("\r\n"));
                 requestWriter.Write(System.Text.Encoding.ASCII.GetBytes(@"------------ThIs_Is_tHe_bouNdaRY_$" + "\r\n"));
