@@ -27,6 +27,7 @@ namespace SyvoTro.Misc
         internal static extern int GetLastError();
     }
 
+    [StructLayout(LayoutKind.Sequential)]
     internal class ProcessInfo
     {
         public IntPtr hProcess;
