@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using MoneyGoesAway.Common;
+using MoneyGoesAway.DAL_BLL;
 
 namespace MoneyGoesAway.Tests
 {
@@ -24,7 +25,20 @@ namespace MoneyGoesAway.Tests
             LogicManager.SaveSettings();
             File.Delete(GlobalVars.TransactionsFilePath);
             File.Delete(GlobalVars.ClassificationsFilePath);
+            File.Delete(GlobalVars.AppPath + "filters.xml");
             Menu = new frmMenu();
+        }
+
+        /// <summary>
+        /// Adds the classifications 1 Food and 2 Cash of expenses, 3 Salary and 4 Bank of revenues.
+        /// </summary>
+        protected static void AddClassifications()
+        {
+            CDP_Classification objData = new CDP_Classification(GlobalVars.ClassificationsFilePath);
+            objData.Insert(new ClassificationItem(0, ETransactionType.Expense, ClassificationType.Category, "Food"));
+            objData.Insert(new ClassificationItem(0, ETransactionType.Expense, ClassificationType.Payment, "Cash"));
+            objData.Insert(new ClassificationItem(0, ETransactionType.Revenue, ClassificationType.Category, "Salary"));
+            objData.Insert(new ClassificationItem(0, ETransactionType.Revenue, ClassificationType.Payment, "Bank"));
         }
 
         protected static T Get<T>(object objOwner, string strField)

@@ -11,15 +11,6 @@ namespace MoneyGoesAway.Tests
 {
     public class ProgramTests : ProgramTestsBase
     {
-        private void AddClassifications()
-        {
-            CDP_Classification objData = new CDP_Classification(GlobalVars.ClassificationsFilePath);
-            objData.Insert(new ClassificationItem(0, ETransactionType.Expense, ClassificationType.Category, "Food"));
-            objData.Insert(new ClassificationItem(0, ETransactionType.Expense, ClassificationType.Payment, "Cash"));
-            objData.Insert(new ClassificationItem(0, ETransactionType.Revenue, ClassificationType.Category, "Salary"));
-            objData.Insert(new ClassificationItem(0, ETransactionType.Revenue, ClassificationType.Payment, "Bank"));
-        }
-
         private frmReports OpenReport()
         {
             AddClassifications();

@@ -209,6 +209,7 @@ namespace MoneyGoesAway
             this.cmdLoadFilter.Size = new Size(160, 30);
             this.cmdLoadFilter.TabIndex = 2;
             this.cmdLoadFilter.Text = "Carica";
+            this.cmdLoadFilter.Click += new EventHandler(this.cmdLoadFilter_Click);
             // 
             // cboxLoadFilters
             // 
@@ -224,6 +225,7 @@ namespace MoneyGoesAway
             this.pboxDeleteFilter.Name = "pboxDeleteFilter";
             this.pboxDeleteFilter.Size = new Size(40, 40);
             this.pboxDeleteFilter.SizeMode = PictureBoxSizeMode.StretchImage;
+            this.pboxDeleteFilter.Click += new EventHandler(this.pboxDeleteFilter_Click);
             // 
             // tabPg30
             // 
@@ -643,6 +645,7 @@ namespace MoneyGoesAway
             // 
             this.cmdSaveFilter.Location = new Point(26, 94);
             this.cmdSaveFilter.Name = "cmdSaveFilter";
+            this.cmdSaveFilter.Click += new EventHandler(this.cmdSaveFilter_Click);
             this.cmdSaveFilter.Size = new Size(160, 30);
             this.cmdSaveFilter.TabIndex = 2;
             this.cmdSaveFilter.Text = "Salva";
@@ -797,6 +800,8 @@ namespace MoneyGoesAway
             pboxPrev.Image = new Bitmap(GlobalVars.AppPath + "imgs/prev.png");
             pboxOk.Image = new Bitmap(GlobalVars.AppPath + "imgs/ok.png");
             pboxCancel.Image = new Bitmap(GlobalVars.AppPath + "imgs/cancel.png");
+            pboxDeleteFilter.Image = new Bitmap(GlobalVars.AppPath + "imgs/trash_bg.png");
+            fillSavedFilters();
             _objFilter = new TransactionsFilter();
             _objSaveFilter = new TransactionsFilter();
 
@@ -933,6 +938,13 @@ namespace MoneyGoesAway
 
         private void pboxOk_Click(object sender, EventArgs e)
         {
+            readCheckedItems();
+            Visible = false;
+            _enuResult = DialogResult.OK;
+        }
+
+        private void readCheckedItems()
+        {
             _objFilter.Categories.Clear();
             foreach (ListViewItem objItem in lvwCategoryIn.Items)
             {
@@ -951,8 +963,6 @@ namespace MoneyGoesAway
             {
                 if (objItem.Checked == true) _objFilter.Payments.Add(Convert.ToInt64(objItem.SubItems[1].Text));
             }
-            Visible = false;
-            _enuResult = DialogResult.OK;
         }
 
         private void pboxNext_Click(object sender, EventArgs e)
@@ -1050,7 +1060,7 @@ namespace MoneyGoesAway
                     }
                     break;
                 case ETabsContent.Save:
-                    tabControl1.SelectedIndex = tabControl1.SelectedIndex + Convert.ToInt32(ETabsContent.Transaction);
+                    lblTitle.Text = GlobalVars.Multilanguage.GetText("CFilterSelection_Tab"); // the last tab: moving past it ended the program under Mono
                     break;
                 default: break;
             }
@@ -1091,10 +1101,39 @@ namespace MoneyGoesAway
 
         public void loadFilter(string strName)
         {
+            TransactionsFilter objFilter = FiltersManager.LoadFilter(strName);
+            if (objFilter != null) Filter = objFilter;
         }
 
         public void saveFilter(string strName)
         {
+            readCheckedItems();
+            _objFilter.Name = strName;
+            FiltersManager.SaveFilter(_objFilter);
+            fillSavedFilters();
+        }
+
+        private void fillSavedFilters()
+        {
+            cboxLoadFilters.Items.Clear();
+            cboxLoadFilters.Text = string.Empty;
+            foreach (TransactionsFilter objFilter in FiltersManager.GetSavedFilters()) cboxLoadFilters.Items.Add(objFilter.Name);
+        }
+
+        private void cmdLoadFilter_Click(object sender, EventArgs e)
+        {
+            if (cboxLoadFilters.SelectedIndex > -1) loadFilter(cboxLoadFilters.Text);
+        }
+
+        private void cmdSaveFilter_Click(object sender, EventArgs e)
+        {
+            saveFilter(txtFilterName.Text);
+        }
+
+        private void pboxDeleteFilter_Click(object sender, EventArgs e)
+        {
+            if (cboxLoadFilters.SelectedIndex > -1) FiltersManager.DeleteFilter(cboxLoadFilters.Text);
+            fillSavedFilters();
         }
 
 
