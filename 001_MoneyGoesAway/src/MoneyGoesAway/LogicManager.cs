@@ -29,6 +29,10 @@ namespace MoneyGoesAway
 			if (File.Exists(GlobalVars.SettingsFilePath))
 			{
 				GlobalVars.Settings = AppSettingsManager.LoadSettings<CMoneyGoesAwaySettings>(GlobalVars.SettingsFilePath);
+				if (GlobalVars.Settings.UpgradeSettings())
+				{
+					SaveSettings();
+				}
 			}
 			else
 			{
