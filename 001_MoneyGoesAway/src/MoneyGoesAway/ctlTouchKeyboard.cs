@@ -14,8 +14,6 @@ namespace MoneyGoesAway
 	{
 		#region Members
 		private TextBox txtDisplay;
-		private PictureBox pboxOk;
-		private PictureBox pboxCancel;
 		private bool _booExecuted;
 		#endregion
 
@@ -46,21 +44,19 @@ namespace MoneyGoesAway
 				this.Controls.Add(cmdKey);
 			}
 
-			pboxCancel = new PictureBox();
-			pboxCancel.Image = new Bitmap(GlobalVars.AppPath + "imgs/cancel.png");
-			pboxCancel.Location = new Point(5 * intResMulti, 155 * intResMulti);
-			pboxCancel.Size = new Size(40 * intResMulti, 40 * intResMulti);
-			pboxCancel.SizeMode = PictureBoxSizeMode.StretchImage;
-			pboxCancel.Click += new EventHandler(pboxCancel_Click);
-			this.Controls.Add(pboxCancel);
+			addPictureBox("imgs/cancel.png", 5, intResMulti, new EventHandler(pboxCancel_Click));
+			addPictureBox("imgs/ok.png", 93, intResMulti, new EventHandler(pboxOk_Click));
+		}
 
-			pboxOk = new PictureBox();
-			pboxOk.Image = new Bitmap(GlobalVars.AppPath + "imgs/ok.png");
-			pboxOk.Location = new Point(93 * intResMulti, 155 * intResMulti);
-			pboxOk.Size = new Size(40 * intResMulti, 40 * intResMulti);
-			pboxOk.SizeMode = PictureBoxSizeMode.StretchImage;
-			pboxOk.Click += new EventHandler(pboxOk_Click);
-			this.Controls.Add(pboxOk);
+		private void addPictureBox(string strImage, int intLeft, int intResMulti, EventHandler objClick)
+		{
+			PictureBox pboxButton = new PictureBox();
+			pboxButton.Image = new Bitmap(GlobalVars.AppPath + strImage);
+			pboxButton.Location = new Point(intLeft * intResMulti, 155 * intResMulti);
+			pboxButton.Size = new Size(40 * intResMulti, 40 * intResMulti);
+			pboxButton.SizeMode = PictureBoxSizeMode.StretchImage;
+			pboxButton.Click += objClick;
+			this.Controls.Add(pboxButton);
 		}
 
 		#region Properties

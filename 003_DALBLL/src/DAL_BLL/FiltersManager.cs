@@ -59,17 +59,21 @@ namespace MoneyGoesAway.DAL_BLL
         /// </summary>
         public static void SaveFilter(TransactionsFilter objFilter)
         {
-            List<TransactionsFilter> lstFilters = GetSavedFilters();
-            lstFilters.RemoveAll(delegate(TransactionsFilter objOld) { return objOld.Name == objFilter.Name; });
+            List<TransactionsFilter> lstFilters = GetSavedFiltersBut(objFilter.Name);
             lstFilters.Add(objFilter);
             WriteFilters(lstFilters);
         }
 
         public static void DeleteFilter(string strName)
         {
+            WriteFilters(GetSavedFiltersBut(strName));
+        }
+
+        private static List<TransactionsFilter> GetSavedFiltersBut(string strName)
+        {
             List<TransactionsFilter> lstFilters = GetSavedFilters();
             lstFilters.RemoveAll(delegate(TransactionsFilter objOld) { return objOld.Name == strName; });
-            WriteFilters(lstFilters);
+            return lstFilters;
         }
 
         private static void WriteFilters(List<TransactionsFilter> lstFilters)
