@@ -104,6 +104,18 @@ namespace MoneyGoesAway.Tests
             lboxTransactions.SelectedIndex = lboxTransactions.Items.FindIndex(objItem => objItem.Note == "december");
             Assert.Equal("december", Get<TextBox>(frmReport, "txtTransactionNote").Text);
             Assert.Equal("Bank", Get<TextBox>(frmReport, "txtTransactionPayment").Text);
+
+            frmReport.Show();
+            PictureBox pboxClose = Get<PictureBox>(frmReport, "pboxClose");
+            System.Drawing.Point objLocation = pboxClose.Location;
+            CFiltersSelection UCFiltersSelection = Get<CFiltersSelection>(frmReport, "UCFiltersSelection");
+            for (int i = 0; i < 2; i++)
+            {
+                frmReport.BeginInvoke((MethodInvoker)(() => Click(UCFiltersSelection, "pboxCancel_Click")));
+                Click(frmReport, "pboxFilters_Click");
+            }
+            Assert.Equal(objLocation, pboxClose.Location);
+            frmReport.Close();
         }
 
         [Fact]

@@ -60,7 +60,7 @@ namespace MoneyGoesAway
             // 
             UCFiltersSelection = new CFiltersSelection(ResolutionHelper.HiRes(this));
             Controls.Add(UCFiltersSelection);
-            UCFiltersSelection.Location = new Point((this.Width - UCFiltersSelection.Width) / 2 , (this.Height - UCFiltersSelection.Height) / 2 );
+            UCFiltersSelection.Location = new Point((this.ClientSize.Width - UCFiltersSelection.Width) / 2 , (this.ClientSize.Height - UCFiltersSelection.Height) / 2 );
             UCFiltersSelection.BringToFront();
             UCFiltersSelection.Visible = false;
             UCFiltersSelection.AssignLabels();
