@@ -133,7 +133,7 @@ namespace MoneyGoesAway
 			Graphics graph = this.CreateGraphics();
 
 			itemHeight = graph.MeasureString("W", this.Font).ToSize().Height;
-			_intDateWidth = graph.MeasureString("88/88/88 ", this.Font).ToSize().Width;
+			_intDateWidth = graph.MeasureString("88/88/88 ", this.Font, new PointF(0, 0), new StringFormat(StringFormatFlags.MeasureTrailingSpaces)).ToSize().Width;
 			_intAmountWidth = graph.MeasureString("8888.88€ ", this.Font).ToSize().Width;
 			
 			graph.Dispose();
