@@ -109,9 +109,9 @@ namespace MoneyGoesAway.Tests
             PictureBox pboxClose = Get<PictureBox>(frmReport, "pboxClose");
             System.Drawing.Point objLocation = pboxClose.Location;
             CFiltersSelection UCFiltersSelection = Get<CFiltersSelection>(frmReport, "UCFiltersSelection");
-            for (int i = 0; i < 2; i++)
+            foreach (string strHandler in new[] { "pboxOk_Click", "pboxCancel_Click" })
             {
-                frmReport.BeginInvoke((MethodInvoker)(() => Click(UCFiltersSelection, "pboxCancel_Click")));
+                frmReport.BeginInvoke((MethodInvoker)(() => Click(UCFiltersSelection, strHandler)));
                 Click(frmReport, "pboxFilters_Click");
             }
             Assert.Equal(objLocation, pboxClose.Location);
