@@ -46,9 +46,9 @@ namespace MoneyGoesAway.Tests
             return (T)objOwner.GetType().GetField(strField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objOwner);
         }
 
-        protected static void Click(object objOwner, string strHandler)
+        protected static void Click(object objOwner, string strHandler, EventArgs objArgs = null)
         {
-            objOwner.GetType().GetMethod(strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objOwner, new object[] { null, EventArgs.Empty });
+            objOwner.GetType().GetMethod(strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objOwner, new object[] { null, objArgs ?? EventArgs.Empty });
         }
 
         /// <summary>

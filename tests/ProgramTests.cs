@@ -30,6 +30,11 @@ namespace MoneyGoesAway.Tests
             Assert.Equal("EUR", GlobalVars.Settings.Currency);
             Assert.NotNull(GlobalVars.BackgroundImage);
             Assert.False(Get<Timer>(Menu, "timCheckUpdate").Enabled);
+            MouseEventArgs objMouse = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            Click(Menu, "btnExit_MouseDown", objMouse);
+            Assert.True(Get<bool[]>(Menu, "_arrPushed")[0]);
+            Click(Menu, "btnExit_MouseUp", objMouse);
+            Assert.False(Get<bool[]>(Menu, "_arrPushed")[0]);
         }
 
         [Fact]
@@ -109,12 +114,18 @@ namespace MoneyGoesAway.Tests
             PictureBox pboxClose = Get<PictureBox>(frmReport, "pboxClose");
             System.Drawing.Point objLocation = pboxClose.Location;
             CFiltersSelection UCFiltersSelection = Get<CFiltersSelection>(frmReport, "UCFiltersSelection");
-            foreach (string strHandler in new[] { "pboxOk_Click", "pboxCancel_Click" })
+            foreach (string[] arrStep in new[] { new[] { "radioTransactionExpense", "pboxOk_Click" }, new[] { "radioTransactionRevenue", "pboxCancel_Click" } })
             {
-                frmReport.BeginInvoke((MethodInvoker)(() => Click(UCFiltersSelection, strHandler)));
+                frmReport.BeginInvoke((MethodInvoker)(() =>
+                {
+                    Get<RadioButton>(UCFiltersSelection, arrStep[0]).Checked = true;
+                    Click(UCFiltersSelection, arrStep[1]);
+                }));
                 Click(frmReport, "pboxFilters_Click");
             }
             Assert.Equal(objLocation, pboxClose.Location);
+            Assert.Equal(ETransactionType.Expense, FiltersManager.CurrentFilter.TransactionType);
+            Assert.Equal("0 EUR", Get<TextBox>(frmReport, "txtTotalRevenues").Text);
             frmReport.Close();
         }
 

@@ -69,7 +69,10 @@ namespace MoneyGoesAway
 			e.Graphics.DrawString(m_Items[e.Index].Amount.ToString() + m_Items[e.Index].Currency, e.Font, brush, new Rectangle(rec.X + s, rec.Y, rec.Width - s, rec.Height), drawFormat);	
 			s += _intAmountWidth;
 			e.Graphics.DrawString(m_Items[e.Index].Category, e.Font, brush, new Rectangle(rec.X + s, rec.Y, rec.Width - s, rec.Height), drawFormat);	
-			e.Graphics.DrawLine(new Pen(Color.Navy), 0, e.Bounds.Bottom, e.Bounds.Width, e.Bounds.Bottom);
+			using (Pen pen = new Pen(Color.Navy))
+				e.Graphics.DrawLine(pen, 0, e.Bounds.Bottom, e.Bounds.Width, e.Bounds.Bottom);
+			brush.Dispose();
+			drawFormat.Dispose();
 		}
 		
 		protected override void OnResize(EventArgs e) 
@@ -77,6 +80,7 @@ namespace MoneyGoesAway
 			base.OnResize(e);
 			scrollBar.Left = Width - scrollBar.Width;
 			scrollBar.Height = Height;
+			if (BackBuffer != null) BackBuffer.Dispose();
 			BackBuffer = new Bitmap(Width - _intResMulti - (scrollBar.Visible ? scrollBar.Width : _intResMulti), Height - (2 * _intResMulti));
 		}
 
@@ -149,14 +153,15 @@ namespace MoneyGoesAway
 		{
 			Rectangle rec = new Rectangle(0, 0, Width - 1, Height - 1);
 			rec.Inflate(-(_intResMulti - 1), -(_intResMulti - 1));
-			e.Graphics.DrawRectangle(new Pen(this.ForeColor, _intResMulti), rec);
+			using (Pen pen = new Pen(this.ForeColor, _intResMulti))
+				e.Graphics.DrawRectangle(pen, rec);
 			
 			Graphics graph = Graphics.FromImage(BackBuffer);
 			graph.Clear(this.BackColor);
 			for (int i = Math.Max(scrollBar.Value, 0); i < this.Items.Count && (i - scrollBar.Value) * ItemHeight < Height; i++)
 				this.PaintItem(graph, i);
 			e.Graphics.DrawImage(BackBuffer, _intResMulti, _intResMulti);
-			e.Graphics.Dispose();
+			graph.Dispose();
 		}
 
 
@@ -178,6 +183,7 @@ namespace MoneyGoesAway
 			scrollBar.Maximum = this.m_Items.Count-1;
 			scrollBar.LargeChange = Math.Max(this.Height / this.ItemHeight - 1, 1);
 			scrollBar.Visible = this.Height / this.ItemHeight < this.m_Items.Count;
+			if (this.BackBuffer != null) this.BackBuffer.Dispose();
 			this.BackBuffer = new Bitmap(this.Width - _intResMulti - (scrollBar.Visible ? scrollBar.Width : _intResMulti), this.Height - (2 * _intResMulti));
 		}
 
@@ -277,12 +283,14 @@ namespace MoneyGoesAway
 				brush = new SolidBrush(SystemColors.Control);
 			}
 			graphics.FillRectangle(brush, rect);
+			brush.Dispose();
 		}
 
 		public virtual void DrawBackground(Color color)
 		{
 			Brush brush = new SolidBrush(color);
 			graphics.FillRectangle(brush, rect);
+			brush.Dispose();
 		}
 
 

@@ -164,7 +164,10 @@ namespace MoneyGoesAway
 		{
 			System.Drawing.Rectangle rect = new Rectangle(0, 0, this.panel1.Width-1, this.panel1.Height-1);
 			rect.Inflate(-(_intResMulti-1), -(_intResMulti-1));
-			e.Graphics.DrawRectangle(new Pen(SystemColors.WindowFrame, _intResMulti), rect);
+			using (Pen pen = new Pen(SystemColors.WindowFrame, _intResMulti))
+			{
+				e.Graphics.DrawRectangle(pen, rect);
+			}
 		}
 
 		#endregion
@@ -174,6 +177,11 @@ namespace MoneyGoesAway
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				pboxOk.Image.Dispose();
+				pboxCancel.Image.Dispose();
 			}
 			base.Dispose(disposing);
 		}

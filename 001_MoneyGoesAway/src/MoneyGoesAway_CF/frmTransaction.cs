@@ -367,7 +367,7 @@ namespace MoneyGoesAway
 				//Controllo la datetime altrimenti ho la forma di erroe "the value should be between 23/04/4776 and 24/04/5415"
 				if (_objTransaction.Date.Date == DateTime.MinValue)
 					txtDateTransaction.Value = txtDateTransaction.MinDate;
-				else if (_objTransaction.Date.Date == DateTime.MaxValue)
+				else if (_objTransaction.Date.Date == DateTime.MaxValue.Date)
 					txtDateTransaction.Value = txtDateTransaction.MaxDate;
 				else
 					txtDateTransaction.Value = _objTransaction.Date;
@@ -391,6 +391,13 @@ namespace MoneyGoesAway
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				pboxOk.Image.Dispose();
+				pboxCancel.Image.Dispose();
+				pboxKeyboard.Image.Dispose();
+				pboxDatabase.Image.Dispose();
 			}
 			base.Dispose(disposing);
 		}

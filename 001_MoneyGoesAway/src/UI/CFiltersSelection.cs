@@ -4,7 +4,9 @@ using System;
 using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using MoneyGoesAway.Common;
 using MoneyGoesAway.DAL_BLL;
 
@@ -89,6 +91,14 @@ namespace MoneyGoesAway
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                pboxNext.Image.Dispose();
+                pboxPrev.Image.Dispose();
+                pboxOk.Image.Dispose();
+                pboxCancel.Image.Dispose();
+                pboxDeleteFilter.Image.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -899,7 +909,12 @@ namespace MoneyGoesAway
             Visible = true;
             Enabled = true;
             tabControl1.SelectedIndex = 1;
+            // the window edits a copy: Cancel gives back the filter as it was
+            XmlSerializer objSerializer = new XmlSerializer(typeof(TransactionsFilter));
+            StringWriter objWriter = new StringWriter();
+            objSerializer.Serialize(objWriter, _objFilter);
             _objSaveFilter = _objFilter;
+            _objFilter = (TransactionsFilter)objSerializer.Deserialize(new StringReader(objWriter.ToString()));
             _enuResult = DialogResult.No;
         }
 
@@ -907,7 +922,10 @@ namespace MoneyGoesAway
         {
             Rectangle rctSize = new Rectangle(0, 0, Width - 1, Height - 1);
             rctSize.Inflate(-(_intResMulti - 1), -(_intResMulti - 1));
-            e.Graphics.DrawRectangle(new Pen(SystemColors.WindowFrame, _intResMulti), rctSize);
+            using (Pen objPen = new Pen(SystemColors.WindowFrame, _intResMulti))
+            {
+                e.Graphics.DrawRectangle(objPen, rctSize);
+            }
         }
 
         private void CFiltersSelection_Resize(object sender, EventArgs e)

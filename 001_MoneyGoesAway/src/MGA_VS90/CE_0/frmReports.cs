@@ -203,6 +203,7 @@ namespace MoneyGoesAway
                                     GlobalVars.ProgName, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
                 }
             }                        
+            frmSaveFile.Dispose();
         }
         #endregion
         #region Private functions
@@ -287,6 +288,11 @@ namespace MoneyGoesAway
 				{
 					components.Dispose();
 				}
+				pboxClose.Image.Dispose();
+				pboxFilters.Image.Dispose();
+				pBoxEdit.Image.Dispose();
+				pboxDelete.Image.Dispose();
+				pboxExport.Image.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -83,7 +83,7 @@ namespace MoneyGoesAway
 
         private void btnExit_MouseUp(object sender, MouseEventArgs e)
         {
-            _arrPushed[0] = true;
+            _arrPushed[0] = false;
             this.Invalidate();
         }
 
@@ -106,7 +106,10 @@ namespace MoneyGoesAway
             imageAttr.SetColorKey(newbmp.GetPixel(0, 0), newbmp.GetPixel(0, 0));
 
             Rectangle fillRect = new Rectangle(0, 0, newbmp.Width, newbmp.Height);
-            e.Graphics.DrawImage(newbmp, 0, 0, fillRect, GraphicsUnit.Pixel);
+            e.Graphics.DrawImage(newbmp, fillRect, 0, 0, newbmp.Width, newbmp.Height, GraphicsUnit.Pixel, imageAttr);
+            imageAttr.Dispose();
+            FormGraph.Dispose();
+            newbmp.Dispose();
         }
 
         private void pboxTransaction_Click(object sender, EventArgs e)
