@@ -34,6 +34,12 @@ namespace MoneyGoesAway.Tests
         }
 
         [Fact]
+        public void AppPathIsTheProgramsFolder()
+        {
+            Assert.True(File.Exists(GlobalBag.AppPath + "MoneyGoesAway.Common.dll"));
+        }
+
+        [Fact]
         public void EmptyFileNameIsRefused()
         {
             Assert.Throws<ArgumentException>(() => AppSettingsManager.SaveSettings(string.Empty, new CMoneyGoesAwaySettings()));

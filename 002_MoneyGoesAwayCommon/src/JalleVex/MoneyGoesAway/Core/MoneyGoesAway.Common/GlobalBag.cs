@@ -31,7 +31,7 @@ namespace MoneyGoesAway.Common
 
         public static string AppPath
         {
-            get { return Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\"; }
+            get { return Path.GetDirectoryName(new System.Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + Path.DirectorySeparatorChar; }
         }
        
         public static string LanguageResourcesPath
