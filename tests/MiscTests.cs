@@ -29,8 +29,12 @@ namespace MoneyGoesAway.Tests
         public void SuspendDisabledAndEnabled()
         {
             PowerManager.DisableSuspend();
+            PowerManager.DisableSuspend();
             Thread.Sleep(300);
+            Assert.Equal(2, PowerManager.SuspendedRequestNumber);
+            PowerManager.EnableSuspend();
             Assert.Equal(1, PowerManager.SuspendedRequestNumber);
+            PowerManager.EnableSuspend();
             PowerManager.EnableSuspend();
             Assert.Equal(0, PowerManager.SuspendedRequestNumber);
         }
@@ -39,10 +43,10 @@ namespace MoneyGoesAway.Tests
         public void DefaultApplicationFromTheRegistry()
         {
             using (RegistryKey objKey = Registry.ClassesRoot.CreateSubKey(".mgatest"))
-                objKey.SetValue("Default", "MgaTest.File");
+                objKey.SetValue("", "MgaTest.File");
             using (RegistryKey objKey = Registry.ClassesRoot.CreateSubKey("MgaTest.File\\Shell\\Open\\Command"))
-                objKey.SetValue("Default", "\"/usr/bin/mgaviewer\" \"%1\"");
-            Assert.Equal("/usr/bin/mgaviewer", RegistryHelper.GetDefaultApplication("mgatest"));
+                objKey.SetValue("", "\"/usr/bin/mga viewer\" -view \"%1\"");
+            Assert.Equal("/usr/bin/mga viewer", RegistryHelper.GetDefaultApplication("mgatest"));
             Assert.Equal(string.Empty, RegistryHelper.GetDefaultApplication(".mga-not-registered"));
         }
     }

@@ -43,8 +43,14 @@ namespace SyvoTro.Misc
             }
             XmlSerializer xs = new XmlSerializer(typeof(T));
             System.IO.Stream stream = System.IO.File.Open(strFileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-            xs.Serialize(stream, objSettings);
-            stream.Close();
+            try
+            {
+                xs.Serialize(stream, objSettings);
+            }
+            finally
+            {
+                stream.Close();
+            }
         }
 
         /// <summary>
@@ -71,8 +77,15 @@ namespace SyvoTro.Misc
             }
             XmlSerializer xs = new XmlSerializer(typeof(T));
             System.IO.Stream stream = System.IO.File.Open(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            T oSettings = (T)xs.Deserialize(stream);
-            stream.Close();
+            T oSettings;
+            try
+            {
+                oSettings = (T)xs.Deserialize(stream);
+            }
+            finally
+            {
+                stream.Close();
+            }
             return oSettings;
         }
 

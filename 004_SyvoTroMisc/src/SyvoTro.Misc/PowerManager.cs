@@ -34,11 +34,14 @@ namespace SyvoTro.Misc
         }
 
         /// <summary>
-        /// Enables the auto suspend.
+        /// Withdraws one request: the auto suspend is enabled again when no request is left.
         /// </summary>
         public static void EnableSuspend()
         {
-            _suspendedRequestNumber = 0;
+            if (_suspendedRequestNumber > 0)
+            {
+                _suspendedRequestNumber--;
+            }
         }
 
         private static void PokeDeviceToKeepAwake()

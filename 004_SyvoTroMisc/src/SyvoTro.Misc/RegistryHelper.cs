@@ -30,14 +30,16 @@ namespace SyvoTro.Misc
             if (subKey != null)
             {
                 // Open the key.
-                keyValue = subKey.GetValue("Default").ToString();
+                keyValue = subKey.GetValue("").ToString();
+                subKey.Close();
 
                 // Find out what program launches when you open this file.
                 subKey = Registry.ClassesRoot.OpenSubKey(keyValue + "\\Shell\\Open\\Command");
                 if (subKey != null)
                 {
                     // Open the key.
-                    keyValue = subKey.GetValue("Default").ToString();
+                    keyValue = subKey.GetValue("").ToString();
+                    subKey.Close();
 
                     if ("" != keyValue)
                     {
@@ -48,8 +50,8 @@ namespace SyvoTro.Misc
 
                         if (programPath.Substring(0, 1).CompareTo("\"") == 0)
                         {
-                            // We need to remove the extra quotes
-                            programPath = programPath.Substring(1, programPath.Length - 2);
+                            // We need to remove the extra quotes, and the arguments after them
+                            programPath = programPath.Substring(1, programPath.IndexOf('"', 1) - 1);
                         }
                     }
                 }

@@ -82,7 +82,7 @@ namespace SyvoTro.Misc.Globalization
         /// <returns></returns>
         public bool Equals(LanguageDictionary other)
         {
-            return (this.Culture == other.Culture);
+            return (this.Culture.Equals(other.Culture));
         }
     }
 
