@@ -52,7 +52,7 @@ namespace MoneyGoesAway.Tests
             CDP_Transaction objData = new CDP_Transaction(_strTransactions);
             objData.Insert(new TransactionItem(0, ETransactionType.Expense, 12.5, new DateTime(2026, 3, 4, 10, 20, 30), 1, 2, "€", "bread; milk"));
             objData.Insert(new TransactionItem(0, ETransactionType.Revenue, 1000, new DateTime(2026, 3, 5), 3, 4, "€", "salary"));
-            objData.Replace(new TransactionItem(0, ETransactionType.Revenue, 1200.75, new DateTime(2026, 3, 6), 3, 4, "€", "salary; bonus"), 2);
+            objData.Replace(new TransactionItem(0, ETransactionType.Revenue, 1200.75, new DateTime(2026, 3, 6), 3, 4, "€", "salary; bonus\r\nof C:\\new"), 2);
             objData.Insert(new TransactionItem(0, ETransactionType.Expense, 3, new DateTime(2026, 3, 7), 1, 2, "€", "gone"));
             objData.Delete(3);
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
@@ -67,7 +67,7 @@ namespace MoneyGoesAway.Tests
             Assert.Equal(2, lstItems[1].ID);
             Assert.Equal(ETransactionType.Revenue, lstItems[1].TransactionType);
             Assert.Equal(1200.75, lstItems[1].Amount);
-            Assert.Equal("salary; bonus", lstItems[1].Note);
+            Assert.Equal("salary; bonus\r\nof C:\\new", lstItems[1].Note);
             Assert.Equal(4, lstItems[1].IDPayment);
         }
 

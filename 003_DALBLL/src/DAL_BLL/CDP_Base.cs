@@ -2,12 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace MoneyGoesAway.DAL_BLL
 {
     /// <summary>
     /// Keeps a list of items in a text file: one item a line, its fields separated by ';'.
     /// The last field is read with whatever it holds, ';' included.
+    /// A line break or '\' in a field is written as \r, \n or \\, so that the item keeps to its line.
     /// </summary>
     public abstract class CDP_Base<T>
     {
@@ -44,7 +46,8 @@ namespace MoneyGoesAway.DAL_BLL
                 {
                     if (strLine.Length > 0)
                     {
-                        lstItems.Add(FromFields(strLine.Split(new char[] { ';' }, _intFields)));
+                        string strItem = Regex.Replace(strLine, @"\\[\\rn]", delegate(Match objMatch) { return objMatch.Value == @"\r" ? "\r" : (objMatch.Value == @"\n" ? "\n" : @"\"); });
+                        lstItems.Add(FromFields(strItem.Split(new char[] { ';' }, _intFields)));
                     }
                 }
             }
@@ -90,7 +93,7 @@ namespace MoneyGoesAway.DAL_BLL
             List<string> lstLines = new List<string>();
             foreach (T objItem in lstItems)
             {
-                lstLines.Add(string.Join(";", ToFields(objItem)));
+                lstLines.Add(string.Join(";", ToFields(objItem)).Replace(@"\", @"\\").Replace("\r", @"\r").Replace("\n", @"\n"));
             }
             File.WriteAllLines(_strFilePath, lstLines.ToArray(), Encoding.UTF8);
         }
