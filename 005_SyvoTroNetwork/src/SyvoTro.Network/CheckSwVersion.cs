@@ -51,15 +51,15 @@ namespace SyvoTro.Network
                     //prepare POST parameters
                     StringBuilder sbPostDatas = new StringBuilder();
                     sbPostDatas.Append("unique=");
-                    sbPostDatas.Append(strSwUniqueID); //unique 
+                    sbPostDatas.Append(Uri.EscapeDataString(strSwUniqueID)); //unique 
                     sbPostDatas.Append("&swname=");
-                    sbPostDatas.Append(strSwName); //swname 
+                    sbPostDatas.Append(Uri.EscapeDataString(strSwName)); //swname 
                     sbPostDatas.Append("&ver=");
                     sbPostDatas.Append(intActualVersion.ToString()); //ver 
                     sbPostDatas.Append("&sover=");
-                    sbPostDatas.Append(string.Format("{0} {1}", System.Environment.OSVersion.Platform, System.Environment.OSVersion.Version)); //sover
+                    sbPostDatas.Append(Uri.EscapeDataString(string.Format("{0} {1}", System.Environment.OSVersion.Platform, System.Environment.OSVersion.Version))); //sover
                     sbPostDatas.Append("&sores=");
-                    sbPostDatas.Append(strResolution); //sores
+                    sbPostDatas.Append(Uri.EscapeDataString(strResolution)); //sores
 
                     //actual post
                     intLastVer = int.Parse(clsHttpPost.SendPostRequest(sbPostDatas.ToString()));

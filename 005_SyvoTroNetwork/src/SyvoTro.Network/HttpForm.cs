@@ -60,7 +60,7 @@ namespace SyvoTro.Network
             }
             catch (System.Exception ex)
             {
-                throw new System.Exception(ex.Message, ex.InnerException);
+                throw new System.Exception(ex.Message, ex);
             }
             finally
             {
@@ -156,7 +156,7 @@ namespace SyvoTro.Network
             }
             catch (System.Exception ex)
             {
-                return ex.Message;
+                throw new System.Exception(ex.Message, ex);
             }
             finally
             {

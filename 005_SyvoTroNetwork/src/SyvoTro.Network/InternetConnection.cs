@@ -40,6 +40,11 @@ namespace SyvoTro.Network
                 httpWResp = null;
     
             }
+            catch (WebException ex)
+            {
+                if (ex.Response != null) ex.Response.Close();
+                isAppearOnline = false;
+            }
             catch
             {
                 isAppearOnline = false;
