@@ -49,6 +49,7 @@ namespace SyvoTro.UI.Transparency
             {
                 e.Graphics.DrawString(Text, Font, objBrush, ClientRectangle, objFormat);
             }
+            objFormat.Dispose();
         }
     }
 }
