@@ -1,134 +1,54 @@
+using System;
+using System.Globalization;
+using SyvoTro.Misc;
+
 namespace MoneyGoesAway.Common
 {
-	using System;
-	using System.Globalization;
+    [Serializable]
+    public class MoneyGoesAwaySettings : AppSettingsBase
+    {
+        private string _language;
+        public string Language { get { return _language; } set { _language = value; } }
 
-	using SyvoTro.Misc;
+        private string _progUniqueID;
+        public string ProgUniqueID{ get { return _progUniqueID; } set { _progUniqueID = value; } }
+        
+        public static int ProgVersion {get{return 30100;}}
 
-	[Serializable()]
-	public class CMoneyGoesAwaySettings: AppSettingsBase
-	{
-		#region Members
-		private string _strLanguage;
-		private string _strProgUniqueID;
-		private string _strTransactionsFile;
-		private string _strClassificationsFile;
-		private string _strCurrency;
-		private ETransactionType _intDefaulTransactionType;
-		private bool _booCheckNewVersion;
-		#endregion
+        private string _transactionsFile;
+        public string TransactionsFile { get { return _transactionsFile; } set { _transactionsFile = value; } }
+        
+        private string _classificationsFile;
+        public string ClassificationsFile { get { return _classificationsFile; } set { _classificationsFile = value; } }
 
-		#region Common
-		public string Language
-		{
-			get
-			{
-				return _strLanguage;
-			}
-			set
-			{
-				_strLanguage = value;
-			}
-		}
-		public string ProgUniqueID
-		{
-			get
-			{
-				return _strProgUniqueID;
-			}
-			set
-			{
-				_strProgUniqueID = value;
-			}
-		}
-		public static int ProgVersion
-		{
-			get
-			{
-				return GlobalVars.ProgVersion;
-			}
-		}
-		public string TransactionsFile
-		{
-			get
-			{
-				return _strTransactionsFile;
-			}
-			set
-			{
-				_strTransactionsFile = value;
-			}
-		}
-		public string ClassificationsFile
-		{
-			get
-			{
-				return _strClassificationsFile;
-			}
-			set
-			{
-				_strClassificationsFile = value;
-			}
-		}
-		public string Currency
-		{
-			get
-			{
-				return _strCurrency;
-			}
-			set
-			{
-				_strCurrency = value;
-			}
-		}
-		public ETransactionType DefaulTransactionType
-		{
-			get
-			{
-				return _intDefaulTransactionType;
-			}
-			set
-			{
-				_intDefaulTransactionType = value;
-			}
-		}
-		public bool CheckNewVersion
-		{
-			get
-			{
-				return _booCheckNewVersion;
-			}
-			set
-			{
-				_booCheckNewVersion = value;
-			}
-		}
-		#endregion
+        private string _currency;
+        public string Currency { get { return _currency; } set { _currency = value; } }
+        private TransactionType _defaulTransactionType;
+        public TransactionType DefaulTransactionType { get { return _defaulTransactionType; } set { _defaulTransactionType = value; } }
 
-		#region SettingsBase methods
-		public override bool UpgradeSettings()
-		{
-			return false;
-		}
-		public override void SetDefaultSettings()
-		{
-			base.SetDefaultSettings();
+        private bool _checkNewVersion;
+        public bool CheckNewVersion { get { return _checkNewVersion; } set { _checkNewVersion = value; } }
 
-			_strClassificationsFile = "classifications.csv";
-			_strTransactionsFile = "transactions.csv";
-			if (GlobalVars.Multilanguage != null)
-			{
-				_strLanguage = GlobalVars.Multilanguage.DefaultLanguage;
-			}
-			else
-			{
-				_strLanguage = "en-US";
-			}
-			_strCurrency = RegionInfo.CurrentRegion.CurrencySymbol;
-			_intDefaulTransactionType = Common.ETransactionType.Expense;
-			_booCheckNewVersion = true;
-			ProgUniqueID = DateTime.Now.ToString("yyMMddHHmmss");
-		}
-		#endregion
-	}
+        public override void SetDefaultSettings()
+        {
+            base.SetDefaultSettings();
+            this._classificationsFile  = "classifications.csv";
+            this._transactionsFile = "transactions.csv";
+            this._currency = this._currency = RegionInfo.CurrentRegion.CurrencySymbol;
+            this._defaulTransactionType = TransactionType.Expense;
+            this._language = "en";
+            this._checkNewVersion = true;
+            this.ProgUniqueID = DateTime.Now.ToString("yyMMddHHmmss");
+
+        }
+
+        /// <summary>
+        /// This function must be implemented in children class in order to transform settings from old version to new version
+        /// </summary>
+        public override bool UpgradeSettings()
+        {
+            return false;
+        }
+
+    }
 }
