@@ -46,12 +46,12 @@ namespace MoneyGoesAway.Common
 
         public static string TransactionsFilePath
         {
-            get { return AppPath + @Settings.TransactionsFile; }
+            get { return AppPath + Settings.TransactionsFile; }
         }
 
         public static string ClassificationsFilePath
         {
-            get { return AppPath + @Settings.ClassificationsFile; }
+            get { return AppPath + Settings.ClassificationsFile; }
         }
 
 

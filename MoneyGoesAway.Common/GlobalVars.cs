@@ -17,7 +17,7 @@ namespace MoneyGoesAway.Common
 		{
 			get
 			{
-				return (CMoneyGoesAwaySettings)_objSettings;
+				return _objSettings;
 			}
 			set
 			{

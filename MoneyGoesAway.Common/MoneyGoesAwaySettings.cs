@@ -34,7 +34,7 @@ namespace MoneyGoesAway.Common
             base.SetDefaultSettings();
             this._classificationsFile  = "classifications.csv";
             this._transactionsFile = "transactions.csv";
-            this._currency = this._currency = RegionInfo.CurrentRegion.CurrencySymbol;
+            this._currency = RegionInfo.CurrentRegion.CurrencySymbol;
             this._defaulTransactionType = TransactionType.Expense;
             this._language = "en";
             this._checkNewVersion = true;

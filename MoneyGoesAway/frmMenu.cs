@@ -17,7 +17,7 @@ namespace MoneyGoesAway
             Cursor.Current = Cursors.WaitCursor;
 
             GlobalVars.Multilanguage = new SyvoTro.UI.Globalization.CMultilanguageManager("MoneyGoesAway.language", this);
-            LogicManager.InitVars(ResolutionHelper.HiRes((Form)this));
+            LogicManager.InitVars(ResolutionHelper.HiRes(this));
             GlobalVars.Multilanguage.Language = GlobalVars.Settings.Language;
             AssignLabels();
 
@@ -100,7 +100,6 @@ namespace MoneyGoesAway
                 sCurrentState = _arrImages[0] + ".png";
             }
             Bitmap newbmp = new Bitmap(sCurrentState);
-            Graphics FormGraph = Graphics.FromImage(newbmp);
 
             ImageAttributes imageAttr = new ImageAttributes();
             imageAttr.SetColorKey(newbmp.GetPixel(0, 0), newbmp.GetPixel(0, 0));
@@ -108,7 +107,6 @@ namespace MoneyGoesAway
             Rectangle fillRect = new Rectangle(0, 0, newbmp.Width, newbmp.Height);
             e.Graphics.DrawImage(newbmp, fillRect, 0, 0, newbmp.Width, newbmp.Height, GraphicsUnit.Pixel, imageAttr);
             imageAttr.Dispose();
-            FormGraph.Dispose();
             newbmp.Dispose();
         }
 

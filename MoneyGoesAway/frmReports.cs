@@ -35,7 +35,6 @@ namespace MoneyGoesAway
             
 			InitializeComponent();
             _intResMulti = ResolutionHelper.HiRes(this) ? 2 : 1;
-            ResolutionHelper.HiRes(this);
             AssignLabels();
             // images
             pboxClose.Image    = new Bitmap(GlobalVars.AppPath + "imgs/ok_bgdw.png");
@@ -74,8 +73,8 @@ namespace MoneyGoesAway
         {
             if (lboxTransactions.SelectedIndex > -1)
             {
-                txtTransactionNote.Text = (lboxTransactions.Items[lboxTransactions.SelectedIndex] as TransactionItem).Note;
-                txtTransactionPayment.Text = (lboxTransactions.Items[lboxTransactions.SelectedIndex] as TransactionItem).Payment;
+                txtTransactionNote.Text = lboxTransactions.Items[lboxTransactions.SelectedIndex].Note;
+                txtTransactionPayment.Text = lboxTransactions.Items[lboxTransactions.SelectedIndex].Payment;
             }
         }
         private void frmReports_Paint(object sender, PaintEventArgs e)

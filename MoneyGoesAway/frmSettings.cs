@@ -109,8 +109,7 @@ namespace MoneyGoesAway
 			Cursor.Current = Cursors.WaitCursor;
 			GlobalVars.Settings.CheckNewVersion = cboxCheckUpdate.Checked;
 			GlobalVars.Settings.Currency = txtCurrencySymbol.Text;
-			int index = cboxLanguage.SelectedIndex;
-			switch(index)
+			switch(cboxLanguage.SelectedIndex)
 			{
 				case 0:	// English
 					GlobalVars.Settings.Language = "en-US";
