@@ -163,14 +163,14 @@ namespace MoneyGoesAway.DAL_BLL
         }
 
         public TransactionItem(long lngID, ETransactionType enuTransactionType, double dblAmount, DateTime dtDate,
-            long lngCategory, long lngMovement, string strCurrency, string strNote)
+            long lngCategory, long lngPayment, string strCurrency, string strNote)
 		{
             this.ID = lngID;
             this.TransactionType = enuTransactionType;
             this.Amount = dblAmount;
             this.Date = dtDate;
             this.IDCategory = lngCategory;
-            this.IDPayment = lngMovement;
+            this.IDPayment = lngPayment;
             this.Currency = strCurrency;
             this.Note = strNote;
 		}

@@ -16,7 +16,7 @@ namespace MoneyGoesAway.DAL_BLL
         private EDateRelativeInterval _enuDateRelativeInterval = EDateRelativeInterval.LessThanOrEqualTo;
         private DateTime _dtDateAbsoluteStart = DateTime.Now.Date;
         private DateTime _dtDateAbsoluteEnd = DateTime.Now.Date;
-        private List<long> _lstCategoties;
+        private List<long> _lstCategories;
         private List<long> _lstPayments;
         #endregion Private Attributes
 
@@ -110,11 +110,11 @@ namespace MoneyGoesAway.DAL_BLL
         {
             get
             {
-                return _lstCategoties;
+                return _lstCategories;
             }
             set
             {
-                _lstCategoties = value;
+                _lstCategories = value;
             }
         }
 
@@ -134,7 +134,7 @@ namespace MoneyGoesAway.DAL_BLL
 
         public TransactionsFilter()
 		{
-            _lstCategoties = new List<long>();
+            _lstCategories = new List<long>();
             _lstPayments = new List<long>();
 		}
     }

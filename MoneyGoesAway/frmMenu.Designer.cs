@@ -45,7 +45,7 @@ namespace MoneyGoesAway {
             this.pboxExit.Name = "pboxExit";
             this.pboxExit.Size = new System.Drawing.Size(40, 40);
             this.pboxExit.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.pboxExit.Click += new System.EventHandler(this.bntExit_Click);
+            this.pboxExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
             // pboxTransaction
             // 

@@ -65,7 +65,7 @@ namespace MoneyGoesAway
             e.Graphics.DrawImage(GlobalVars.BackgroundImage, this.ClientRectangle, new Rectangle(0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height), GraphicsUnit.Pixel);
         }
 
-        private void bntExit_Click(object sender, EventArgs e)
+        private void btnExit_Click(object sender, EventArgs e)
         {
             DialogResult result;
             result = MessageBox.Show(GlobalVars.Multilanguage.GetText("frmMenu_Message01"),GlobalVars.ProgName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);

@@ -178,7 +178,7 @@ namespace MoneyGoesAway
 			//Controlli sulla validità dei dati inseriti
 			ETransactionType eTransType;
 			double dblAmount;
-			long lngIDCategory, lngIDPaymemt;
+			long lngIDCategory, lngIDPayment;
 			DateTime dtTransactionDate;
 			System.Text.StringBuilder strMsgError = new System.Text.StringBuilder();
 
@@ -222,10 +222,10 @@ namespace MoneyGoesAway
 
 			//Campo Metodo di pagamento
 			if (-1 != cboxPayment.SelectedIndex)
-				lngIDPaymemt = Convert.ToInt64(cboxPayment.SelectedValue);
+				lngIDPayment = Convert.ToInt64(cboxPayment.SelectedValue);
 			else
 			{
-				lngIDPaymemt = 0;
+				lngIDPayment = 0;
 				strMsgError.Append(GlobalVars.Multilanguage.GetText("frmTransaction_Message05") + "\n");
 			}
 
@@ -236,9 +236,9 @@ namespace MoneyGoesAway
 				//Registro il nuovo record sul database
 				CDP_Transaction dbProvider = new CDP_Transaction(GlobalVars.TransactionsFilePath);
 				if (_objTransaction.ID == 0)//è un insert
-					dbProvider.Insert(new TransactionItem(0, eTransType, dblAmount, dtTransactionDate, lngIDCategory, lngIDPaymemt, GlobalVars.Settings.Currency, txtNote.Text));
+					dbProvider.Insert(new TransactionItem(0, eTransType, dblAmount, dtTransactionDate, lngIDCategory, lngIDPayment, GlobalVars.Settings.Currency, txtNote.Text));
 				else//è un update
-					dbProvider.Replace(new TransactionItem(_objTransaction.ID, eTransType, dblAmount, dtTransactionDate, lngIDCategory, lngIDPaymemt, GlobalVars.Settings.Currency, txtNote.Text), _objTransaction.ID);
+					dbProvider.Replace(new TransactionItem(_objTransaction.ID, eTransType, dblAmount, dtTransactionDate, lngIDCategory, lngIDPayment, GlobalVars.Settings.Currency, txtNote.Text), _objTransaction.ID);
 
 				//Chiudo la form settando l'esito a OK
 				DialogResult = DialogResult.OK;
