@@ -908,7 +908,7 @@ namespace MoneyGoesAway
         {
             Visible = true;
             Enabled = true;
-            tabControl1.SelectedIndex = 1;
+            tabControl1.SelectedIndex = (int)ETabsContent.Transaction;
             // the window edits a copy: Cancel gives back the filter as it was
             XmlSerializer objSerializer = new XmlSerializer(typeof(TransactionsFilter));
             StringWriter objWriter = new StringWriter();
@@ -994,7 +994,7 @@ namespace MoneyGoesAway
 
         private void pboxPrev_Click(object sender, EventArgs e)
         {
-            if (tabControl1.SelectedIndex > 1)
+            if (tabControl1.SelectedIndex > (int)ETabsContent.Transaction)
             {
                 _intMovement = -1;
                 tabControl1.SelectedIndex--;

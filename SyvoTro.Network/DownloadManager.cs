@@ -15,7 +15,6 @@ namespace SyvoTro.Network
             {
                 Stream strmWebPage;
                 byte[] arrBuffer = new byte[4096];
-                Int64 lngTotalBytes;
                 int intBytes;
                 FileStream fsOutFile;
 
@@ -24,11 +23,10 @@ namespace SyvoTro.Network
                 httpWebRequest.UserAgent = "MSIE 6.0";
                 var webResp = (HttpWebResponse)httpWebRequest.GetResponse();
                 strmWebPage = webResp.GetResponseStream();
-                lngTotalBytes = webResp.ContentLength;
                 fsOutFile = new FileStream(strDestFileName, FileMode.Create, FileAccess.Write);
                 while (true)
                 {
-                    intBytes = webResp.GetResponseStream().Read(arrBuffer, 0, 4096);
+                    intBytes = webResp.GetResponseStream().Read(arrBuffer, 0, arrBuffer.Length);
                     if (intBytes == 0)
                     {
                         strmWebPage.Close();
