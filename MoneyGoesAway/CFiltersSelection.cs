@@ -863,7 +863,7 @@ namespace MoneyGoesAway
             _booInizialized = true;
         }
 
-        #endregion CONTRUCTOR
+        #endregion CONSTRUCTOR
 
         public void AssignLabels()
         {
