@@ -1,6 +1,4 @@
-using System.IO;
 using System.Drawing;
-using System.Reflection;
 
 namespace MoneyGoesAway.Common
 {
@@ -31,7 +29,7 @@ namespace MoneyGoesAway.Common
 
         public static string AppPath
         {
-            get { return Path.GetDirectoryName(new System.Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath) + Path.DirectorySeparatorChar; }
+            get { return GlobalVars.AppPath; }
         }
        
         public static string LanguageResourcesPath
